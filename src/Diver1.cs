@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class Diver1 : MonoBehaviour {
+	public static bool death;
+}

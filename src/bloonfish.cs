@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class bloonfish : MonoBehaviour {
+	public static bool Death;
+}
