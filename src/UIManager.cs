@@ -68,7 +68,7 @@ public class UIManager : MonoBehaviour
 			level = 0;
 			levelComplete = 0;
 			Megnet.valueMax = (int)megnettime;
-			// These keep the inspector durations so the magnet can be refilled when it runs out.
+			// These keep the inspector durations so the magnet and the shield can be refilled when they run out.
 			orignal = megnettime;
 			orignalShield = Shieldtime;
 			instance = this;
@@ -94,6 +94,7 @@ public class UIManager : MonoBehaviour
 		int cash = int.Parse (CoinsText.text);
 		cash = cash + coin;
 		CoinsText.text = cash.ToString();
+		Cash += coin;
 	}
 	public void SharkLevelup()
 	{
@@ -149,6 +150,8 @@ public class UIManager : MonoBehaviour
 
 	public void SharkShield()
 	{
+		shieldbool = true;
+		ShildPanel.SetActive (true);
 		sharkblue.instance.ShieldTrue ();
 	}
 
@@ -241,6 +244,9 @@ public class UIManager : MonoBehaviour
 
 				if (Shieldtime <= 0) 
 				{
+					shieldbool = false;
+					Shieldtime = orignalShield;
+					ShildPanel.SetActive (false);
 					sharkblue.instance.ShieldFalse ();
 				}
 			}
@@ -277,6 +283,7 @@ public class UIManager : MonoBehaviour
 				if (NextShark == 1) 
 				{
 					PlayerPrefs.SetInt(StringKeys.Key_Players,CurrentShark+1);
+					loadNextLevel ();
 				}
 				else
 				{
@@ -288,7 +295,7 @@ public class UIManager : MonoBehaviour
 				int NextShark=PlayerPrefs.GetInt(StringKeys.Key_Sharks[7],0);
 				if (NextShark == 1) 
 				{
-					PlayerPrefs.SetInt(StringKeys.Key_Players,8);
+					PlayerPrefs.SetInt(StringKeys.Key_Players,7);
 					loadNextLevel();
 				}
 				else
@@ -308,6 +315,14 @@ public class UIManager : MonoBehaviour
 				{
 					loadNextLevel ();
 				}
+			}
+			else if (CurrentShark == 8) 
+			{
+				if (PlayerPrefs.GetInt(StringKeys.Key_Sharks[9],0) == 1) 
+				{
+					PlayerPrefs.SetInt(StringKeys.Key_Players,9);
+				}
+				loadNextLevel ();
 			}
 			else if (CurrentShark == 9) 
 			{
