@@ -144,7 +144,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			frame++;
-			var live = Objects().Where(o => o.activeInHierarchy).SelectMany(o => o.components).Where(c => c.awoken).ToList();
+			var live = Objects().Where(o => o.activeInHierarchy).SelectMany(o => o.components).ToList();
 			foreach (var c in live.Where(c => !c.started && c.gameObject.activeInHierarchy))
 			{
 				c.started = true;

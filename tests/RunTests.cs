@@ -51,11 +51,12 @@ public class RunTests : Play
 		Load(1);
 		Do("frames 49");
 		var timer = Find("Timer");
-		Assert.Equal(("Time:16", false), (Find("timertxt").GetComponent<Text>().text, timer.GetComponent<GUIText>().color.Equals(Color.red)));
+		var label = Find("timertxt").GetComponent<Text>();
+		Assert.Equal(("Time:16", false), (label.text, timer.GetComponent<GUIText>().color.Equals(Color.red)));
 		Do("frames 1");
-		Assert.Equal(("Time:15", true, false), (Find("timertxt").GetComponent<Text>().text, timer.GetComponent<GUIText>().color.Equals(Color.red), Diver1.death));
+		Assert.Equal(("Time:15", true, false), (label.text, timer.GetComponent<GUIText>().color.Equals(Color.red), Diver1.death));
 		Do("frames 750");
-		Assert.Equal(("Time:0", true), (Find("timertxt").GetComponent<Text>().text, Diver1.death));
+		Assert.Equal(("Time:0", true), (label.text, Diver1.death));
 	}
 
 	[Fact]
