@@ -26,7 +26,7 @@ public class StringKeys: MonoBehaviour {
 	public static string Key_Challenge_Overall= "Key_Survival_Overall".GetHashCode().ToString();
 	public static string Key_Loop_Overall= "Key_Loop_Overall".GetHashCode().ToString();
 	public static string Key_Loop_Sound= "Key_Sound".GetHashCode().ToString();
-	public static string Key_Is_Splash= "Key_Sound".GetHashCode().ToString();
+	public static string Key_Is_Splash= "Key_Is_Splash".GetHashCode().ToString();
 	public static string Key_Loading= "Key_Loading".GetHashCode().ToString();
 	public static string Key_Timer= "Key_Timer".GetHashCode().ToString();
 	public static string Key_Time= "Key_Time".GetHashCode().ToString();
@@ -43,7 +43,7 @@ public class StringKeys: MonoBehaviour {
 	/// <summary>
 	/// Thirteen entries, indices 0 to 12. loopmax below equals this count, so keep them in step.
 	/// </summary>
-	public  static string[] Key_Levels={"Level1".GetHashCode().ToString(),"Level2".GetHashCode().ToString(),"Level3".GetHashCode().ToString(),"Level4".GetHashCode().ToString(),"Level5".GetHashCode().ToString(),"Level6".GetHashCode().ToString(),"Level7".GetHashCode().ToString(),"Level8".GetHashCode().ToString(),"Level9".GetHashCode().ToString(),"Level10".GetHashCode().ToString(),"Level11".GetHashCode().ToString(),"Level12".GetHashCode().ToString(),"Level3".GetHashCode().ToString()};
+	public  static string[] Key_Levels={"Level1".GetHashCode().ToString(),"Level2".GetHashCode().ToString(),"Level3".GetHashCode().ToString(),"Level4".GetHashCode().ToString(),"Level5".GetHashCode().ToString(),"Level6".GetHashCode().ToString(),"Level7".GetHashCode().ToString(),"Level8".GetHashCode().ToString(),"Level9".GetHashCode().ToString(),"Level10".GetHashCode().ToString(),"Level11".GetHashCode().ToString(),"Level12".GetHashCode().ToString(),"Level13".GetHashCode().ToString()};
 	/// <summary>
 	/// Ten sharks, indices 0 to 9. UIManager.NexLevelButton reads index CurrentShark + 1 and treats
 	/// a stored value of 1 as unlocked.
@@ -52,7 +52,7 @@ public class StringKeys: MonoBehaviour {
 	/// <summary>
 	/// Keep the same length and order as Key_Levels so the same index refers to the same level.
 	/// </summary>
-	public  static string[] Key_Levels_Max={"Level1_Max".GetHashCode().ToString(),"Level2_Max".GetHashCode().ToString(),"Level3_Max".GetHashCode().ToString(),"Level4_Max".GetHashCode().ToString(),"Level5_Max".GetHashCode().ToString(),"Level6_Max".GetHashCode().ToString(),"Level7_Max".GetHashCode().ToString(),"Level8_Max".GetHashCode().ToString(),"Level9_Max".GetHashCode().ToString(),"Level10_Max".GetHashCode().ToString(),"Level11_Max".GetHashCode().ToString(),"Level12_Max".GetHashCode().ToString(),"Level3_Max".GetHashCode().ToString()};
+	public  static string[] Key_Levels_Max={"Level1_Max".GetHashCode().ToString(),"Level2_Max".GetHashCode().ToString(),"Level3_Max".GetHashCode().ToString(),"Level4_Max".GetHashCode().ToString(),"Level5_Max".GetHashCode().ToString(),"Level6_Max".GetHashCode().ToString(),"Level7_Max".GetHashCode().ToString(),"Level8_Max".GetHashCode().ToString(),"Level9_Max".GetHashCode().ToString(),"Level10_Max".GetHashCode().ToString(),"Level11_Max".GetHashCode().ToString(),"Level12_Max".GetHashCode().ToString(),"Level13_Max".GetHashCode().ToString()};
 	/// <summary>
 	/// Growth thresholds for one shark: eight stages, indices 0 to 7, never decreasing. UIManager
 	/// treats SharkLevel 7 as the last stage.
@@ -89,7 +89,7 @@ public class StringKeys: MonoBehaviour {
 		new Vector3(1.24439f,2.197583f,2.44029f),new Vector3(1.366693f,2.413571f,2.680132f),new Vector3(1.465588f,2.588219f,2.874068f),new Vector3(1.536353f,2.713189f,3.01284f)};
 	public static Vector3[] Aquashark={new Vector3(0.913882f,1.613909f,1.792154f),new Vector3(0.98921f,1.746938f,1.939874f),new Vector3(1.069765f,1.889198f,2.097846f),new Vector3(1.1497f,2.030362f,2.2546f),
 		new Vector3(1.24439f,2.197583f,2.44029f),new Vector3(1.366693f,2.413571f,2.680132f),new Vector3(1.465588f,2.588219f,2.874068f),new Vector3(1.536353f,2.713189f,3.01284f)};
-	public static Vector3[] Lavashark={new Vector3(1.018844f,1.799270f,1.997986f),new Vector3(1.097503f,1.746938f,1.939874f),new Vector3(1.141514f,2.015906f,2.238547f),new Vector3(1.191903f,2.104892f,2.337361f),
+	public static Vector3[] Lavashark={new Vector3(1.018844f,1.799270f,1.997986f),new Vector3(1.097503f,1.938182f,2.152240f),new Vector3(1.141514f,2.015906f,2.238547f),new Vector3(1.191903f,2.104892f,2.337361f),
 		new Vector3(1.299174f,2.294332f,2.547724f),new Vector3(1.386293f,2.448183f,2.718566f),new Vector3(1.447487f,2.556251f,2.838569f),new Vector3(1.595652f,2.817910f,3.129127f)};
 	/// <summary>
 	/// Larger body with steeper growth: about 1.93 times from the first stage to the last on every

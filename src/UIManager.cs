@@ -340,6 +340,8 @@ public class UIManager : MonoBehaviour
 	public void LoadCurrentNext ()
 	{
 		bloonfish.Death = false;
+		// OnLevelComplete has saved this stage's coins, so the counter starts again from 0.
+		CoinsText.text = "0";
 		Spaner.instance.stop = false;
 		SetMainPanelON ();
 		levelcompletepanel.SetActive (false);

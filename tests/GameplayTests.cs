@@ -18,6 +18,8 @@ public class GameplayTests : Play
 		Assert.DoesNotContain("+Level Up", Texts());
 		Do("call UIManager.NexLevelButton");
 		Assert.Equal((false, false, 1), (ui.levelcompletepanel.activeSelf, Spaner.instance.stop, Application.loadedLevel));
+		Do("call UIManager.AddToEnergyBar 20");
+		Assert.Equal(7, Pref(StringKeys.Key_Coins));
 	}
 
 	[Theory]
