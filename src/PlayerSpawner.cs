@@ -15,7 +15,7 @@ public class PlayerSpawner : MonoBehaviour
     {
         // Saved index must fit Players; unset, it defaults to entry 0.
         int playerNumber = PlayerPrefs.GetInt(StringKeys.Key_Players, 0);
-        Instantiate(Players[playerNumber], (Transform)null);
+        Instantiate(Players[playerNumber], null);
     }
 
     void Update()
