@@ -369,8 +369,7 @@ public class UIManager : MonoBehaviour
 	public void OnLevelFaild()
 	{
 		int cash = PlayerPrefs.GetInt(StringKeys.Key_Coins,0);
-		int cointext=int.Parse (CoinsText.text);
-		cash +=cointext;
+		cash +=int.Parse (CoinsText.text);
 		PlayerPrefs.SetInt(StringKeys.Key_Coins,cash);
 		CoinsLevelFaildText.text=CoinsText.text;
 		levelfaildplane.SetActive (true);
